@@ -1,0 +1,9 @@
+namespace Uninstall.ViewModel.Windows
+{
+  /// <summary>
+  /// Has no members of its own and adds nothing to ViewModelBase.
+  /// </summary>
+  class ConfirmWindowViewModel : ViewModelBase
+  {
+  }
+}
