@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Uninstall.View
+{
+    public partial class MainView : UserControl
+    {
+        public MainView()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Uninstall.View.Question
+{
+    public partial class QuestionMainView : UserControl
+    {
+        public QuestionMainView()
+        {
+            InitializeComponent();
+        }
+    }
+}
