@@ -207,13 +207,14 @@ namespace Uninstall.ViewModel.Question
     }
 
     /// <summary>
-    /// Once any reason is checked, Submit is enabled, and the last checked item is the one
-    /// submitted.
+    /// Once any reason is checked, Submit is enabled, the item's current option applies to the
+    /// image and button, and the last checked item is the one submitted.
     /// </summary>
     private void Item_EventItemChecked(ModelBase obj)
     {
       IsSubmitEnabled = true;
       selectedItem = (QuestionModel)obj;
+      (selectedItem.Control.DataContext as QuestionItemViewModelBase)?.OnQuestionChecked();
     }
 
     private void OnSubmit(object obj)
@@ -226,6 +227,11 @@ namespace Uninstall.ViewModel.Question
       // If the item's view model is not a QuestionItemViewModelBase, the answers are not posted,
       // but tracing and the switch to uninstalling still happen.
       var control = selectedItem.Control.DataContext as QuestionItemViewModelBase;
+      // While the checked item's required text is empty, nothing is posted and the page stays.
+      if (control != null && !control.IsCurrentQuestionAvailable())
+      {
+        return;
+      }
       if (control != null)
       {
         var postData = control.GetSubmitData();
