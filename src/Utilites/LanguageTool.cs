@@ -140,6 +140,7 @@ namespace Uninstall.Utilites
           TracingUserAction.Instance.CurrentLanguage = "it-IT";
           break;
         case "pt":
+        case "br":
           TracingUserAction.Instance.CurrentLanguage = "pt-PT";
           break;
         case "tw":
