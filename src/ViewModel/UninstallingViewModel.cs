@@ -44,7 +44,7 @@ namespace Uninstall.ViewModel
 
     /// <summary>
     /// Runs on a pool thread. A failure is appended to uninstalllog.txt in the current directory,
-    /// and the finish event and completion view still follow.
+    /// and the finish event and completion view still follow, even when that log can't be written.
     /// </summary>
     private async Task Uninstall()
     {
@@ -57,8 +57,16 @@ namespace Uninstall.ViewModel
         }
         catch (Exception e)
         {
-          System.IO.File.AppendAllText("uninstalllog.txt", e.ToString());
+          try
+          {
+            System.IO.File.AppendAllText("uninstalllog.txt", e.ToString());
+          }
+          catch (Exception)
+          {
+          }
         }
+        UninstallTool.Instance.EventProgress -= Instance_EventProgress;
+        UninstallTool.Instance.EventLog -= Instance_EventLog;
         TracingService.Tracing(EventCategory.Uninstall_SW, EventAction.US_Uninstall_Finished, "");
         // WPF views must be created on the UI thread, not on this pool thread.
         Application.Current.Dispatcher.Invoke(() =>

@@ -285,6 +285,7 @@ namespace Uninstall.ViewModel.Question
           break;
       }
       TracingService.Tracing(EventCategory.Uninstall_SW, EventAction.US_Submit_Button, tracingAction);
+      Uninstall.Utilites.EventManager.Instance.EventChangeImageSource -= Instance_EventChangeImageSource;
       // Constructing UninstallingViewModel starts the removal itself.
       var v = new UninstallingView();
       v.DataContext = new UninstallingViewModel();
