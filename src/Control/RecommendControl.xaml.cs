@@ -33,7 +33,7 @@ namespace Uninstall.Control
         /// <summary>
         /// This handler name must match the Click attribute in the XAML, so rename both together.
         /// </summary>
-        private void Clicl_ATI(object sender, RoutedEventArgs e)
+        private void Click_ATI(object sender, RoutedEventArgs e)
         {
             TracingService.Tracing(EventCategory.Uninstall_SW, EventAction.US_Click_Product, "ATI");
             URLTool.OpenUrl(LanguageTool.GetResourceString("Uninstall_Completed_Product_ATI_URL"));

@@ -18,7 +18,7 @@ namespace Uninstall.ViewModel
 
     public MainViewModel()
     {
-      CommandKeep = new ClickCommand(OnKeey);
+      CommandKeep = new ClickCommand(OnKeep);
       CommandUninstall = new ClickCommand(OnUninstall);
     }
 
@@ -37,7 +37,7 @@ namespace Uninstall.ViewModel
     /// Closes the wizard without removing anything. Shutdown runs about 300 ms later and is
     /// marshalled to the UI thread, because Application.Shutdown must run on the dispatcher thread.
     /// </summary>
-    private void OnKeey(object obj)
+    private void OnKeep(object obj)
     {
       TracingService.Tracing(EventCategory.Uninstall_SW, EventAction.US_Keep_Button, "");;
       Task.Run(

@@ -26,12 +26,12 @@ namespace Uninstall.ViewModel.Question.QuestionItem
     /// </summary>
     public override bool IsCurrentQuestionAvailable()
     {
-      var avalilbale = true;
+      var available = true;
       if (LastCheckedType == CheckedType.Index_B)
       {
-        avalilbale = !string.IsNullOrEmpty(Answer1);
+        available = !string.IsNullOrEmpty(Answer1);
       }
-      return avalilbale;
+      return available;
     }
   }
 }

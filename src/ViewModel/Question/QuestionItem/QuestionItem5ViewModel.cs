@@ -30,22 +30,22 @@ namespace Uninstall.ViewModel.Question.QuestionItem
     /// </summary>
     public override bool IsCurrentQuestionAvailable()
     {
-      var avalilbale = true;
+      var available = true;
       switch (LastCheckedType)
       {
         case CheckedType.Index_A:
-          avalilbale = !string.IsNullOrEmpty(Answer1);
+          available = !string.IsNullOrEmpty(Answer1);
           break;
         case CheckedType.Index_B:
-          avalilbale = !string.IsNullOrEmpty(Answer2);
+          available = !string.IsNullOrEmpty(Answer2);
           break;
         case CheckedType.Index_C:
-          avalilbale = !string.IsNullOrEmpty(Answer3);
+          available = !string.IsNullOrEmpty(Answer3);
           break;
         default:
           break;
       }
-      return avalilbale;
+      return available;
     }
   }
 }

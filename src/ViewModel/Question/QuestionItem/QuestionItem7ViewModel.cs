@@ -37,19 +37,19 @@ namespace Uninstall.ViewModel.Question.QuestionItem
       {
         return false;
       }
-      var avalilbale = true;
+      var available = true;
       switch (LastCheckedType)
       {
         case CheckedType.Index_A:
-          avalilbale = !string.IsNullOrEmpty(Answer1);
+          available = !string.IsNullOrEmpty(Answer1);
           break;
         case CheckedType.Index_D:
-          avalilbale = !string.IsNullOrEmpty(Answer2);
+          available = !string.IsNullOrEmpty(Answer2);
           break;
         default:
           break;
       }
-      return avalilbale;
+      return available;
     }
   }
 }
