@@ -46,65 +46,65 @@ namespace Uninstall.Utilites
       var ci = Thread.CurrentThread.CurrentUICulture;
       // Matching is by substring on the lowercased culture name, so "fr-CA" gives "fr". A neutral
       // name such as "fr" has no dash and stays "en", as does any unlisted culture.
-      var fit = ci.Name.ToLower();
+      var cultureName = ci.Name.ToLower();
       string language = "en";
       if (ci != null)
       {
         //如果是法语
-        if (fit.Contains("fr-"))
+        if (cultureName.Contains("fr-"))
         {
           language = "fr";
         }
         //如果是西班牙语
-        else if (fit.Contains("es-"))
+        else if (cultureName.Contains("es-"))
         {
           language = "es";
         }
         //如果是德语
-        else if (fit.Contains("de-"))
+        else if (cultureName.Contains("de-"))
         {
           language = "de";
         }
         //如果是阿拉伯语
-        else if (fit.Contains("ar-"))
+        else if (cultureName.Contains("ar-"))
         {
           language = "ar";
         }
         //如果是日语
-        else if (fit.Contains("ja-"))
+        else if (cultureName.Contains("ja-"))
         {
           language = "ja";
         }
         //如果是意大利语
-        else if (fit.Contains("it-"))
+        else if (cultureName.Contains("it-"))
         {
           language = "it";
         }
         //如果是葡萄牙语
-        else if (fit.Contains("pt-"))
+        else if (cultureName.Contains("pt-"))
         {
           language = "br";
         }
         //如果是繁体中文
-        else if (fit.Contains("zh-tw") || fit.Contains("zh-hk") || fit.Contains("zh-mo"))
+        else if (cultureName.Contains("zh-tw") || cultureName.Contains("zh-hk") || cultureName.Contains("zh-mo"))
         {
           // Only these three Chinese regions map to "tw". Other Chinese cultures stay "en".
           language = "tw";
         }
         //如果是韩语
-        else if (fit.Contains("ko-kr"))
+        else if (cultureName.Contains("ko-kr"))
         {
           language = "kr";
         }
 
         //如果是荷兰语
-        else if (fit.Contains("nl-"))
+        else if (cultureName.Contains("nl-"))
         {
           language = "nl";
         }
 
         //如果是土耳其语
-        else if (fit.Contains("tr-"))
+        else if (cultureName.Contains("tr-"))
         {
           language = "tr";
         }

@@ -226,15 +226,15 @@ namespace Uninstall.ViewModel.Question
       }
       // If the item's view model is not a QuestionItemViewModelBase, the answers are not posted,
       // but tracing and the switch to uninstalling still happen.
-      var control = selectedItem.Control.DataContext as QuestionItemViewModelBase;
+      var itemViewModel = selectedItem.Control.DataContext as QuestionItemViewModelBase;
       // While the checked item's required text is empty, nothing is posted and the page stays.
-      if (control != null && !control.IsCurrentQuestionAvailable())
+      if (itemViewModel != null && !itemViewModel.IsCurrentQuestionAvailable())
       {
         return;
       }
-      if (control != null)
+      if (itemViewModel != null)
       {
-        var postData = control.GetSubmitData();
+        var postData = itemViewModel.GetSubmitData();
         StringBuilder sb = new StringBuilder();
 
         // Sub-fields are joined with "%26", the URL-encoded "&", so they travel inside the single
