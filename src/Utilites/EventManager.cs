@@ -48,7 +48,7 @@ namespace Uninstall.Utilites
     /// </summary>
     public static bool OnWindowClosing()
     {
-      return Instance.EventWindowClosing?.Invoke() ?? false; ;
+      return Instance.EventWindowClosing?.Invoke() ?? false;
     }
   }
 }

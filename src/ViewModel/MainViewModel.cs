@@ -39,7 +39,7 @@ namespace Uninstall.ViewModel
     /// </summary>
     private void OnKeep(object obj)
     {
-      TracingService.Tracing(EventCategory.Uninstall_SW, EventAction.US_Keep_Button, "");;
+      TracingService.Tracing(EventCategory.Uninstall_SW, EventAction.US_Keep_Button, "");
       Task.Run(
         async () =>
         {
