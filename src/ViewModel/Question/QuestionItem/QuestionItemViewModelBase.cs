@@ -94,7 +94,7 @@ namespace Uninstall.ViewModel.Question.QuestionItem
       Dictionary<string, string> data = new Dictionary<string, string>();
 
       // The option's underlying value becomes a letter counted from 'A': 0 gives "A", 2 gives "C".
-      data.Add("selectsubindex", ((char)(65 + LastCheckedType.GetHashCode())).ToString());
+      data.Add("selectsubindex", ((char)('A' + (int)LastCheckedType)).ToString());
       // Empty fields are sent as the literal text "null".
       if (string.IsNullOrEmpty(softwareName))
       {
